@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine, which hosts this plug-in and is not rebuilt here: only the members
-// that src/, the example and the tests call. There are no scenes; objects are found by name.
+// that src/, the example and the tests call. No scene is ever loaded; objects are found by name.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
