@@ -69,7 +69,7 @@ namespace UnityEngine
 			var method = component.GetType().GetMethod( methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic );
 			if( method == null )
 				return false;
-			method.Invoke( component, method.GetParameters().Length == 0 ? null : arguments );
+			method.Invoke( component, arguments );
 			return true;
 		}
 	}
